@@ -270,8 +270,8 @@ namespace DalmeLix
             if (!isLoaded) { return; }
             hiddenColumns = excludeColumns + ";" + p.get(cPref.pv.colHide + Name, g.empty);
             // These preferences add the operator and test ID columns to the hidden set.
-            if (p.getB(cPref.pNames.excludeOperatorIDs)) { hiddenColumns = hiddenColumns + ",opid"; }
-            if (p.getB(cPref.pNames.excludeTestIDs)) { hiddenColumns = hiddenColumns + ",opid2"; }
+            if (p.getB(cPref.pNames.excludeOperatorIDs, false)) { hiddenColumns = hiddenColumns + ",opid"; }
+            if (p.getB(cPref.pNames.excludeTestIDs, false)) { hiddenColumns = hiddenColumns + ",opid2"; }
             g.cursorWait(this);
 
             List<string> badids = new List<string>();
@@ -306,7 +306,7 @@ namespace DalmeLix
                 if (x.pfoverall == "") { x.pfoverall = g.ctoe.ctoe(cPref.pv.nevertested); }
 
                 s = s + x.pfoverall + g.crlf;
-                bool showNeverTested = p.getB(cPref.pv.showNeverTested);
+                bool showNeverTested = p.getB(cPref.pv.showNeverTested, false);
                 if (x.pfoverall.StartsWith(g.Never))
                 { if (!showNeverTested) { continue; } }
 

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace DalmeLix
+{
+    // SKELETON: to be written
+    public class ctrlCheckedListBox : CheckedListBox
+    {
+        public ctrlCheckedListBox(int pColWidth) { }
+    }
+}
