@@ -237,7 +237,7 @@ namespace DalmeLix
         public Color colGray = Color.Gray;
         public Color colBlue = Color.Blue;
         public Color colOrange = Color.DarkOrange;
-        public Font fontNonProp = new Font("Consolas", 9F);
+        public Font fontNonProp = new Font("Courier New", 9F);
         public Font fontBtnBold = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
         public Font fontBtnReg = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
 
@@ -331,8 +331,8 @@ namespace DalmeLix
         //  freezes the columns up to pColName; no such column unfreezes all
         public void colFreeze(DataGridView pDG, string pColName)
         {
-            colFreezeNone(pDG);
-            if (pDG.Columns.Contains(pColName)) pDG.Columns[pColName].Frozen = true;
+            int last = pDG.Columns.Contains(pColName) ? pDG.Columns[pColName].DisplayIndex : -1;
+            foreach (DataGridViewColumn c in pDG.Columns) c.Frozen = c.DisplayIndex <= last;
         }
 
         public void colFreezeNone(DataGridView pDG) { foreach (DataGridViewColumn c in pDG.Columns) c.Frozen = false; }

@@ -33,12 +33,11 @@ namespace DalmeLix
         {
             string r = "";
 
-            // Long descriptions go on a second, indented line; character 35 is skipped because the
-            // second part starts at 36.
+            // Long descriptions go on a second, indented line that starts at character 35.
             if (nic.Length > 35)
             {
                 r += "  NIC: " + nic.Substring(0, 35) + crlf;
-                r += "         " + nic.Substring(36) + crlf;
+                r += "         " + nic.Substring(35) + crlf;
             }
             else
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -12,6 +14,7 @@ namespace DalmeLix {
     private cOp        op;
 
     private DataSet1.txESDDataTable dt;
+    private DataView dv;
     private DateTime dtStart, dtEnd;
 
     private string opid = "";
@@ -50,13 +53,14 @@ namespace DalmeLix {
 
     private void get() {
 
-      // Sort and filter are set on the passed table's DefaultView, so every other binding to that
-      // same view sees them too.
-      dt.DefaultView.Sort = "dt asc";
+      // Sort and filter are set on a view of the dialog's own, so the passed table's DefaultView,
+      // which the ESD Test Log tab binds, is left as it was.
+      dv = new DataView(dt);
+      dv.Sort = "dt asc";
       // The quote is doubled so an opid containing an apostrophe cannot break the filter
       // expression; a null id filters on the empty string.
-      dt.DefaultView.RowFilter = "opid = '" + (opid ?? "").Replace("'", "''") + "'";
-      dg.DataSource = dt.DefaultView;
+      dv.RowFilter = opFilter;
+      dg.DataSource = dv;
 
       g.dgInit(dg);
 
@@ -120,7 +124,11 @@ namespace DalmeLix {
       g.colFreeze(dg, "lnf");
       
       showDTRange();
+      isLoaded = true;
+      refresh();
     }
+
+    private string opFilter { get { return "opid = '" + (opid ?? "").Replace("'", "''") + "'"; } }
 
     /// <summary>
     /// Colours and bolds pass/fail result cells, matching either raw codes or text values.
@@ -197,7 +205,13 @@ namespace DalmeLix {
       if (dg.RowCount < 1) g.mb("No transactions for the date range" + g.nn + g.timeStamp(dtStart) + "\nto\n" + g.timeStamp(dtEnd), "No Transactions");
     }
 
+    //  this operator's tests from dtStart to dtEnd
     private bool refresh() {
+      string fmt = "#MM/dd/yyyy HH:mm:ss#";
+      dv.RowFilter = opFilter + " and dt >= " + dtStart.ToString(fmt, CultureInfo.InvariantCulture) + " and dt <= " + dtEnd.ToString(fmt, CultureInfo.InvariantCulture);
+      summary();
+      colorRows();
+      showDTRange();
       return true;
     }
 
@@ -229,13 +243,15 @@ namespace DalmeLix {
 
     private void btnFilterClear_Click(object sender, EventArgs e) {
       if (!gotData) return;
-      // Clearing the filter on the shared view also drops the opid condition, so the grid then
-      // lists every operator's rows.
-      dt.DefaultView.RowFilter = "";
+      // Clearing the filter goes back to all of this operator's tests.
+      dv.RowFilter = opFilter;
       summary();
     }
 
     private void btnPrefFreeze_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      var f = new dlgDGColFreeze(ref g, dg, Height, hideCols.Replace(';', ','));
+      if (f.ShowDialog(this) == DialogResult.OK) g.colFreeze(dg, f._frozeCol);
     }
 
     private void btnPrefUnfreeze_Click(object sender, EventArgs e) {
@@ -249,24 +265,50 @@ namespace DalmeLix {
     }
 
     private void btnSort_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      var f = new dlgSort(ref g, ref p, ref dg, "dt,dtexp,pfoverall,pfl,pfr,pfw1,pfw2,al,ar,aw1,aw2,temp,rh,req,loc,retest,cert");
+      if (f.ShowDialog(this) != DialogResult.OK) return;
+      p.set(cPref.pv.sort + Name, f._sortNew);
+      dgSort();
     }
 
     private void btnSortDefault_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      p.set(cPref.pv.sort + Name, "dt asc");
+      dgSort();
     }
 
     private void dgSort() {
+      try { dv.Sort = p.get(cPref.pv.sort + Name, "dt asc"); } catch { dv.Sort = "dt asc"; p.set(cPref.pv.sort + Name, "dt asc"); }
+      colorRows();
     }
 
     private void btnSearch_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      new dlgSearch(ref g, ref p, ref dg, Name).ShowDialog(this);
     }
 
+    //  shows every column but the hidden ones
     private void colVisRestore() {
+      foreach (DataGridViewColumn c in dg.Columns) c.Visible = true;
+      g.dgColsHide(dg, hiddenColumns.Replace(';', ','));
     }
 
     private void btnPrefShowAllCols_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      p.set("colHide" + Name, g.empty);
+      hiddenColumns = hideCols;
+      colVisRestore();
     }
 
     private void btnPrefShowHideCols_Click(object sender, EventArgs e) {
+      if (!gotData) return;
+      var f = new dlgDGShowHideCols(ref g, ref p, dg, g.empty, hideCols.Replace(';', ','), Control.MousePosition);
+      if (f.ShowDialog(this) != DialogResult.OK) { colVisRestore(); return; }
+      string hide = "";
+      foreach (DataGridViewColumn c in dg.Columns) if (!c.Visible) hide += c.Name + g.comma;
+      p.set("colHide" + Name, hide.TrimEnd(','));
+      hiddenColumns = hideCols + ";" + hide;
     }
 
     private void btnCopy_Click(object sender, EventArgs e) {
@@ -277,9 +319,11 @@ namespace DalmeLix {
     }
 
     private void btnPrint_Click(object sender, EventArgs e) {
+      new dlgExportPrint(ref g, ref p, dg, Text, op.lnf, false).ShowDialog(this);
     }
 
     private void btnSaveAs_Click(object sender, EventArgs e) {
+      new dlgExportSaveAs(ref g, ref p, dg, cG.logType.ESDTestLog, false).ShowDialog(this);
     }
 
     private void btnDebug_Click(object sender, EventArgs e) {

@@ -402,8 +402,8 @@ namespace DalmeLix {
       etl.refresh(ref g, ref p);
       DateTime dtDoc = ucOES.docMode();
       // Doc time becomes minute 1, second 2 of the following hour; for example, 08:15 gives
-      // 09:01:02.
-      g.dtDocMode = new DateTime(dtDoc.Year, dtDoc.Month, dtDoc.Day, dtDoc.Hour + 1, 1, 2);
+      // 09:01:02, and 23:15 gives 00:01:02 of the next day.
+      g.dtDocMode = new DateTime(dtDoc.Year, dtDoc.Month, dtDoc.Day, dtDoc.Hour, 1, 2).AddHours(1);
       ucPF.dtLastServerUpdate = g.dtDocMode;
 
       ucOES._refresh(ref etl);

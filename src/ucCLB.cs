@@ -28,8 +28,11 @@ namespace DalmeLix {
             tp        = pTP    ;
             title     = pTitle ;
 
-            cbxAll.Text       += " " + pTitle;
+            cbxAll.Text       = g.All + " " + pTitle;
 
+            // The list of the designer, or of the previous init, leaves the cell before the new one
+            // takes it.
+            tlp.Controls.Remove(clb); clb.Dispose();
             clb            = new ctrlCheckedListBox(pColWidth); tlp.Controls.Add(clb  , 1 , 0 ); 
             // The designer wired the handler to the list it created, so this new instance needs
             // its own subscription.

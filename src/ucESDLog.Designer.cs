@@ -304,6 +304,7 @@ namespace DalmeLix
 			this.dg.Size = new System.Drawing.Size(586, 207);
 			this.dg.TabIndex = 3;
 			this.dg.Sorted += new System.EventHandler(this.dg_Sorted);
+			this.dg.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellClick);
 			// 
 			// lCount
 			// 

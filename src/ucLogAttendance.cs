@@ -284,13 +284,14 @@ namespace DalmeLix {
                 dv.RowFilter="opid = '"+op.Replace("'","''")+"'";
                 //for each set
                 foreach (DataRowView v in dv) {
-                    tests+=1;
                     DataSet1.txESDRow r0=(DataSet1.txESDRow)v.Row;
-                    // Only vals "2" counts as a pass; every other value counts as a fail, so fail
-                    // is always tests minus pass.
-                    if (r0.vals=="2") pass+=1;
-                    // Records are placed by day of month only, with no month check here, so which
-                    // month's tests are counted depends entirely on what etl.dt holds.
+                    // Only the selected month's tests are counted and placed.
+                    if (r0.dt.Year!=dtMonth.Year||r0.dt.Month!=dtMonth.Month) continue;
+                    tests+=1;
+                    // A pass is vals "2" or "Pass", read as the rest of the program reads the
+                    // result; every other value counts as a fail, so fail is always tests minus pass.
+                    if (g.pfOverallToString(r0.vals)=="Pass") pass+=1;
+                    // Records are placed by day of month.
                     string day=r0.dt.Day.ToString();
                     // In count mode each record adds one to the day cell, so three tests on the
                     // 5th show "3"; otherwise any test that day shows "X". Day cells start as
