@@ -264,6 +264,7 @@ namespace DalmeLix {
 
         etl.refresh(ref g, ref p);
         ucPF.init(ref g, ref p, ref etl);
+        ucPF.startAutoStatusRefresh(); // init stops the status timer
 
         serverFileTimesGet();
         g.cursorArrow(this);
