@@ -241,7 +241,13 @@ namespace DalmeLix
         public Font fontBtnBold = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
         public Font fontBtnReg = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
 
-        public void initUserControl(UserControl pUC) { pUC.Margin = new Padding(0); }
+        //  the grid's handle is made now, so a grid bound while its tab is hidden keeps the columns set up
+        //  then instead of rebuilding them when the tab is first shown
+        public void initUserControl(UserControl pUC)
+        {
+            pUC.Margin = new Padding(0);
+            foreach (Control c in pUC.Controls.Find("dg", true)) { IntPtr h = c.Handle; }
+        }
 
         public void formInit(Form pF, bool pCenter)
         {
