@@ -17,17 +17,12 @@ namespace DalmeLix.Tests
                 cTestEnv.line("dt=2026-12-01 08:00:00", "ln=Baker", "opid=1", "opid2=1", "pfoverall=Pass", "dept=Assembly", "fn=Bo"),
                 cTestEnv.line("dt=2026-12-01 08:05:00", "ln=Adams", "opid=2", "opid2=2", "pfoverall=Fail High", "dept=Test", "fn=Al"),
                 cTestEnv.line("dt=2026-12-01 08:10:00", "ln=Cole", "opid=3", "opid2=3", "pfoverall=Pass", "dept=Assembly", "fn=Cy") });
-            p = new cPref(ref g);
-            etl = new cESDLog(ref g, ref p);
-            etl.refresh(ref g, ref p);
+            etl = cTestEnv.load(g, out p);
         }
 
         ucOpESDStatus tab()
         {
-            var uc = new ucOpESDStatus();
-            var host = new Form();
-            host.Controls.Add(uc);
-            host.Show();
+            var uc = cTestEnv.host(new ucOpESDStatus());
             uc.init(ref g, ref p);
             uc._refresh(ref etl);
             return uc;

@@ -18,13 +18,9 @@ namespace DalmeLix.Tests
                 cTestEnv.line("dt=" + d0, "opid=1", "ln=Ames", "pfoverall=Pass"),
                 cTestEnv.line("dt=" + d0, "opid=1", "ln=Ames", "pfoverall=Fail High"),
                 cTestEnv.line("dt=" + dPrev, "opid=1", "ln=Ames", "pfoverall=Pass") });
-            cPref p = new cPref(ref g);
-            cESDLog etl = new cESDLog(ref g, ref p);
-            etl.refresh(ref g, ref p);
-            var uc = new ucLogAttendance();
-            var host = new Form();
-            host.Controls.Add(uc);
-            host.Show();
+            cPref p;
+            cESDLog etl = cTestEnv.load(g, out p);
+            var uc = cTestEnv.host(new ucLogAttendance());
             uc._init(ref g, ref p);
             uc._refresh(ref etl);
             DataGridViewRow r = cTestEnv.field<DataGridView>(uc, "dg").Rows[0];
@@ -53,13 +49,9 @@ namespace DalmeLix.Tests
         {
             cG g = cTestEnv.fresh();
             cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "ln=Ames", "pfoverall=Pass") });
-            cPref p = new cPref(ref g);
-            cESDLog etl = new cESDLog(ref g, ref p);
-            etl.refresh(ref g, ref p);
-            var uc = new ucESDLog();
-            var host = new Form();
-            host.Controls.Add(uc);
-            host.Show();
+            cPref p;
+            cESDLog etl = cTestEnv.load(g, out p);
+            var uc = cTestEnv.host(new ucESDLog());
             uc.init(ref g, ref p);
             uc._refresh(ref etl);
             DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");

@@ -15,13 +15,9 @@ namespace DalmeLix.Tests
                 cTestEnv.line("dt=2026-11-02 08:00:00", "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass", "dept=Assembly"),
                 cTestEnv.line("dt=2026-12-02 08:00:00", "opid=1", "opid2=1", "ln=Ames", "pfoverall=Fail High", "dept=Assembly"),
                 cTestEnv.line("dt=2026-12-03 08:00:00", "opid=2", "opid2=2", "ln=Baker", "pfoverall=Pass", "dept=Test") });
-            cPref p = new cPref(ref g);
-            cESDLog etl = new cESDLog(ref g, ref p);
-            etl.refresh(ref g, ref p);
-            var uc = new ucOpESDStatus();
-            var host = new Form();
-            host.Controls.Add(uc);
-            host.Show();
+            cPref p;
+            cESDLog etl = cTestEnv.load(g, out p);
+            var uc = cTestEnv.host(new ucOpESDStatus());
             uc.init(ref g, ref p);
             uc._refresh(ref etl);
             DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");

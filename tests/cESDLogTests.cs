@@ -17,9 +17,7 @@ namespace DalmeLix.Tests
                 "2026-12-03 08:00:00,short,line" });
             cPref p = new cPref(ref g);
             for (int i = 0; i < pPrefs.Length; i += 2) p.set(pPrefs[i], pPrefs[i + 1]);
-            cESDLog etl = new cESDLog(ref g, ref p);
-            etl.refresh(ref g, ref p);
-            return etl;
+            return cTestEnv.load(g, out p);
         }
 
         static string[] names(cESDLog pETL) { return pETL.dt.Select(r => r.ln + ":" + r.pfoverall).ToArray(); }

@@ -41,6 +41,24 @@ namespace DalmeLix.Tests
             if (pOptions.Length > 0) File.WriteAllText(pG.appFlieOpt, c._enc(string.Join("|", pOptions)));
         }
 
+        /// <summary>Reads the server files as f does: a new cPref and a refreshed cESDLog.</summary>
+        public static cESDLog load(cG pG, out cPref pP)
+        {
+            pP = new cPref(ref pG);
+            cESDLog etl = new cESDLog(ref pG, ref pP);
+            etl.refresh(ref pG, ref pP);
+            return etl;
+        }
+
+        /// <summary>Puts a control on a shown form, as the main window holds it.</summary>
+        public static T host<T>(T pC) where T : Control
+        {
+            Form f = new Form();
+            f.Controls.Add(pC);
+            f.Show();
+            return pC;
+        }
+
         /// <summary>
         /// Runs pAct on the next open form of type T, once the code under test shows it, then closes it with
         /// pResult. A WinForms timer ticks inside the dialog's modal loop.
