@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DalmeLix.Tests
 {
-    /// <summary>The faults of issue 9, each through the code that had it.</summary>
+    /// <summary>Faults that gave wrong results, each through the code that had it.</summary>
     public class FaultTests
     {
         [Fact]
@@ -81,6 +81,40 @@ namespace DalmeLix.Tests
             cTestEnv.click(main, "btnDocMode_Click");
             Assert.Equal(new DateTime(2026, 12, 2, 0, 1, 2), cTestEnv.field<cG>(main, "g").dtDocMode);
             main.Close();
+        }
+
+        [Fact]
+        public void theStatusRefreshTimerRunsAgainAfterAReload()
+        {
+            cG g = cTestEnv.fresh();
+            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
+            var main = new f();
+            main.Show();
+            Application.DoEvents();
+            cTestEnv.click(main, "eventRefresh");
+            Assert.True(cTestEnv.field<Timer>(cTestEnv.field<ucPrefsAndFilters>(main, "ucPF"), "timerCurStatus").Enabled);
+            main.Close();
+        }
+
+        [Fact]
+        public void theTestLogKeepsItsColumnsWhenItsTabIsFirstShown()
+        {
+            cG g = cTestEnv.fresh();
+            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "ln=Ames", "pfoverall=Pass") });
+            cPref p;
+            cESDLog etl = cTestEnv.load(g, out p);
+            TabControl tabs = cTestEnv.host(new TabControl());
+            TabPage tp = new TabPage();
+            tabs.TabPages.AddRange(new[] { new TabPage(), tp });
+            var uc = new ucESDLog();
+            tp.Controls.Add(uc);
+            uc.init(ref g, ref p);
+            uc._refresh(ref etl);
+            tabs.SelectedTab = tp;
+            Application.DoEvents();
+            DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");
+            Assert.Equal("Test Time", dg.Columns["dt"].HeaderText);
+            Assert.False(dg.Columns["ln"].Visible);
         }
     }
 }
