@@ -226,6 +226,13 @@ namespace DalmeLix
         public string tsCountDown(DateTime pDT) { return Math.Max(0, Math.Ceiling((pDT - dtNow).TotalSeconds)).ToString("0") + " (sec)"; }
 
         public void dtRange(ToolStripItem pItem, DateTime pStart, DateTime pEnd) { pItem.Text = timeStamp(pStart) + "  to  " + timeStamp(pEnd); }
+
+        //  a RowFilter for the tests from pStart to pEnd, both included, whatever the culture
+        public string dtRangeFilter(DateTime pStart, DateTime pEnd)
+        {
+            string fmt = "#MM/dd/yyyy HH:mm:ss#";
+            return "dt >= " + pStart.ToString(fmt, CultureInfo.InvariantCulture) + " and dt <= " + pEnd.ToString(fmt, CultureInfo.InvariantCulture);
+        }
         #endregion
 
         #region look

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -207,8 +206,7 @@ namespace DalmeLix {
 
     //  this operator's tests from dtStart to dtEnd
     private bool refresh() {
-      string fmt = "#MM/dd/yyyy HH:mm:ss#";
-      dv.RowFilter = opFilter + " and dt >= " + dtStart.ToString(fmt, CultureInfo.InvariantCulture) + " and dt <= " + dtEnd.ToString(fmt, CultureInfo.InvariantCulture);
+      dv.RowFilter = opFilter + " and " + g.dtRangeFilter(dtStart, dtEnd);
       summary();
       colorRows();
       showDTRange();

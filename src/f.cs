@@ -224,11 +224,8 @@ namespace DalmeLix {
     private void refreshIt() {
       dtNow = DateTime.Now;
       g.cursorWait(this);
-      // Replaces g and p with fresh instances and re-reads the preference files; etl keeps the
-      // same object.
-      g = new cG();
-      p = new cPref(ref g);
-
+      // Re-reads the preference files into the p that the panel and every tab share; etl keeps
+      // the same object.
       p.readFiles();
 
       etl.dt = null;
@@ -352,11 +349,12 @@ namespace DalmeLix {
 
     private void tabsMain_Selecting(object sender, TabControlCancelEventArgs e) {
       // This page acts as a button: selecting it toggles the options panel and goes back to the
-      // saved tab.
+      // saved tab, and is itself never selected.
       if (e.TabPage.Name == tpShowHidePF.Name) {
         bool pShowing = (this.tlp.RowStyles[0].Height != 0);
         showHidePF(!pShowing);
         tabResetore();
+        e.Cancel = true;
       }
     }
     private void tabsMain_Click(object sender, EventArgs e) {

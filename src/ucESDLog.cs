@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,6 +17,7 @@ namespace DalmeLix
 		private DateTime dtEnd;
 
 		private cESDLog etl;
+		private DataView dv;
 
 		public event EventHandler _refreshNow;
 
@@ -49,7 +51,7 @@ namespace DalmeLix
 			lCount.Text = "";
 
 			dtStart = g.dt0000(DateTime.Now);
-			dtEnd = DateTime.Now;
+			dtEnd = g.dt2359(DateTime.Now);
 			showDTRange();
 
 			sortLast = p.get("sort." + this.Name, sortDefault);
@@ -91,12 +93,7 @@ namespace DalmeLix
 			if (gd.ShowDialog(this) != DialogResult.OK) { return; }
 			dtStart = gd._dts;
 			dtEnd = g.dt2359(gd._dte);
-			
-			DataSet1.txESDDataTable dtFiltered = new DataSet1.txESDDataTable();
-			foreach (DataSet1.txESDRow r in etl.dt.Rows) {dtFiltered.ImportRow(r);}
-			dtFiltered.DefaultView.RowFilter = "dt >= '" + dtStart.ToString() + "' and dt <= '" + dtEnd.ToString() + "'";
-			dg.DataSource = dtFiltered;
-			summary();
+			f_refresh(ref etl);
 		}
 
 		// Refresh
@@ -122,9 +119,12 @@ namespace DalmeLix
 			etl = pETL;
 			g.cursorWait(this);
 			showDTRange();
+			// The tab binds a view of its own copy of the log, filtered to the range on its label,
+			// so the IDs that f_showLeadZeros pads stay out of the rows the other tabs read.
+			dv = new DataView(etl.dt.Copy(), g.dtRangeFilter(dtStart, dtEnd), "", DataViewRowState.CurrentRows);
 			// The saved sort is set on the view before binding, so the grid opens already sorted.
-			etl.dt.DefaultView.Sort = sortLast;
-			dg.DataSource = etl.dt;
+			dv.Sort = sortLast;
+			dg.DataSource = dv;
 
 			g.dgColsHide(dg, hiddenColumns);
 			g.dgInit(dg);
@@ -270,11 +270,11 @@ namespace DalmeLix
 				// An empty stored sort falls back to the default. An expression the view rejects
 				// is replaced by "ln asc", which is also saved so the bad value is not applied
 				// again.
-				etl.dt.DefaultView.Sort = s == "" ? sortDefault : s;
+				dv.Sort = s == "" ? sortDefault : s;
 			}
 			catch
 			{
-				etl.dt.DefaultView.Sort = "ln asc";
+				dv.Sort = "ln asc";
 				p.set("sort." + this.Name, "ln asc");
 			}
 			summary();

@@ -156,7 +156,7 @@ namespace DalmeLix
         private void btnSort_Click(object sender, EventArgs e)
         {
             if (!gotData) { return; }
-            dlgSort f = new dlgSort(ref g, ref p, ref dg, "lnf,statusstr,req,loc,dt,dtexp,retest,pfoverall,pfl.pfr,pfw1,pfw2,al,ar,aw1,aw2,temp,rh,opid,opid2,idsource,dept,shift,g1,g2,cert");
+            dlgSort f = new dlgSort(ref g, ref p, ref dg, "lnf,statusstr,req,loc,dt,dtexp,retest,pfoverall,pfl,pfr,pfw1,pfw2,al,ar,aw1,aw2,temp,rh,opid,opid2,idsource,dept,shift,g1,g2,cert");
 
             if (f.ShowDialog(this) != DialogResult.OK) { return; }
             p.set(cPref.pv.sort + Name, f._sortNew);

@@ -8,6 +8,22 @@ namespace DalmeLix.Tests
     /// <summary>Faults that gave wrong results, each through the code that had it.</summary>
     public class FaultTests
     {
+        /// <summary>A test time early today, within the ESD Test Log's range at start.</summary>
+        static string today = DateTime.Today.ToString("yyyy-MM-dd 00:00:01");
+
+        /// <summary>The ESD Test Log tab over these test lines, loaded and refreshed as f joins it.</summary>
+        static ucESDLog testLog(out cESDLog pETL, params string[] pLines)
+        {
+            cG g = cTestEnv.fresh();
+            cTestEnv.writeServerFiles(g, pLines);
+            cPref p;
+            pETL = cTestEnv.load(g, out p);
+            var uc = cTestEnv.host(new ucESDLog());
+            uc.init(ref g, ref p);
+            uc._refresh(ref pETL);
+            return uc;
+        }
+
         [Fact]
         public void theAttendanceLogCountsOnlyTheSelectedMonthAndCountsTextPasses()
         {
@@ -47,14 +63,8 @@ namespace DalmeLix.Tests
         [Fact]
         public void clickingATestLogCellCopiesItsEntriesOnePerLine()
         {
-            cG g = cTestEnv.fresh();
-            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "ln=Ames", "pfoverall=Pass") });
-            cPref p;
-            cESDLog etl = cTestEnv.load(g, out p);
-            var uc = cTestEnv.host(new ucESDLog());
-            uc.init(ref g, ref p);
-            uc._refresh(ref etl);
-            DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");
+            cESDLog etl;
+            DataGridView dg = cTestEnv.field<DataGridView>(testLog(out etl, cTestEnv.line("dt=" + today, "opid=1", "ln=Ames", "pfoverall=Pass")), "dg");
             string said = null;
             cTestEnv.onDialog<Form>(f => said = f.Text);
             typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -75,9 +85,7 @@ namespace DalmeLix.Tests
         {
             cG g = cTestEnv.fresh();
             cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 23:30:00", "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
-            var main = new f();
-            main.Show();
-            Application.DoEvents();
+            var main = cTestEnv.start();
             cTestEnv.click(main, "btnDocMode_Click");
             Assert.Equal(new DateTime(2026, 12, 2, 0, 1, 2), cTestEnv.field<cG>(main, "g").dtDocMode);
             main.Close();
@@ -88,9 +96,7 @@ namespace DalmeLix.Tests
         {
             cG g = cTestEnv.fresh();
             cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
-            var main = new f();
-            main.Show();
-            Application.DoEvents();
+            var main = cTestEnv.start();
             cTestEnv.click(main, "eventRefresh");
             Assert.True(cTestEnv.field<Timer>(cTestEnv.field<ucPrefsAndFilters>(main, "ucPF"), "timerCurStatus").Enabled);
             main.Close();
@@ -100,7 +106,7 @@ namespace DalmeLix.Tests
         public void theTestLogKeepsItsColumnsWhenItsTabIsFirstShown()
         {
             cG g = cTestEnv.fresh();
-            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=2026-12-01 08:00:00", "opid=1", "ln=Ames", "pfoverall=Pass") });
+            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=" + today, "opid=1", "ln=Ames", "pfoverall=Pass") });
             cPref p;
             cESDLog etl = cTestEnv.load(g, out p);
             TabControl tabs = cTestEnv.host(new TabControl());
@@ -115,6 +121,77 @@ namespace DalmeLix.Tests
             DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");
             Assert.Equal("Test Time", dg.Columns["dt"].HeaderText);
             Assert.False(dg.Columns["ln"].Visible);
+        }
+
+        [Fact]
+        public void theTestLogListsTheTestsOfTheRangeOnItsLabelInItsOwnLayout()
+        {
+            DateTime d = DateTime.Today;
+            cESDLog etl;
+            ucESDLog uc = testLog(out etl,
+                cTestEnv.line("dt=" + today, "opid=1", "ln=Ames", "pfoverall=Pass"),
+                cTestEnv.line("dt=" + d.AddDays(-3).ToString("yyyy-MM-dd 08:00:00"), "opid=2", "ln=Baker", "pfoverall=Pass"),
+                cTestEnv.line("dt=" + d.AddDays(-9).ToString("yyyy-MM-dd 08:00:00"), "opid=3", "ln=Cole", "pfoverall=Pass"));
+            cG g = cTestEnv.field<cG>(uc, "g");
+            DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");
+            Func<string[]> names = () => dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["lnf"].Value.ToString()).ToArray();
+            Assert.Equal(new[] { "Ames" }, names());
+
+            cTestEnv.onDialog<dlgDateRange>(x =>
+            {
+                cTestEnv.field<DateTimePicker>(x, "dtpStart").Value = d.AddDays(-4);
+                cTestEnv.field<DateTimePicker>(x, "dtpEnd").Value = d.AddDays(-2);
+            });
+            cTestEnv.click(uc, "btnDateRange_Click");
+            uc._refresh(ref etl);
+            Assert.Equal(new[] { "Baker" }, names());
+            Assert.Equal("Test Time", dg.Columns["dt"].HeaderText);
+            Assert.False(dg.Columns["ln"].Visible);
+            Assert.Equal(g.timeStamp(d.AddDays(-4)) + "  to  " + g.timeStamp(g.dt2359(d.AddDays(-2))), cTestEnv.field<ToolStripItem>(uc, "lDateRange").Text);
+        }
+
+        [Fact]
+        public void withLeadingZerosTheStatusTabStillShowsTheLatestTest()
+        {
+            cG g = cTestEnv.fresh();
+            cTestEnv.writeServerFiles(g, new[] {
+                cTestEnv.line("dt=" + DateTime.Today.AddDays(-6).ToString("yyyy-MM-dd 22:30:00"), "opid=2003", "opid2=7003", "ln=Lee", "pfoverall=Pass"),
+                cTestEnv.line("dt=" + today, "dtexp=" + DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"), "opid=2003", "opid2=7003", "ln=Lee", "pfoverall=Pass") });
+            new cPref(ref g).set(cPref.pv.showLeadZeros, true);
+            var main = cTestEnv.start();
+            DataGridView dg = cTestEnv.field<DataGridView>(cTestEnv.field<ucOpESDStatus>(main, "ucOES"), "dg");
+            Assert.Equal(new object[] { DateTime.Today.AddSeconds(1) }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dt"].Value));
+            Assert.Equal("00007003", cTestEnv.field<DataGridView>(cTestEnv.field<ucESDLog>(main, "ucETL"), "dg").Rows[0].Cells["opid2"].Value);
+            main.Close();
+        }
+
+        [Fact]
+        public void aSettingChangedAfterRefreshIsKeptWhenTheWindowCloses()
+        {
+            cG g = cTestEnv.fresh();
+            cTestEnv.writeServerFiles(g, new[] { cTestEnv.line("dt=" + today, "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
+            var main = cTestEnv.start();
+            cTestEnv.click(main, "eventRefreshIt");
+            var pf = cTestEnv.field<ucPrefsAndFilters>(main, "ucPF");
+            cTestEnv.field<CheckBox>(pf, "cbxShowSeconds").Checked = true;
+            cTestEnv.click(pf, "cbxShowSeconds_Click");
+            main.Close();
+            Assert.True(new cPref(ref g).getB(cPref.pv.showSeconds, false));
+        }
+
+        [Fact]
+        public void theOptionsButtonPageTogglesThePanelAndKeepsTheShownTab()
+        {
+            cTestEnv.writeServerFiles(cTestEnv.fresh(), new[] { cTestEnv.line("dt=" + today, "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
+            var main = cTestEnv.start();
+            TabControl tabs = cTestEnv.field<TabControl>(main, "tabsMain");
+            tabs.SelectedTab = cTestEnv.field<TabPage>(main, "tabPageLog");
+            tabs.SelectedTab = cTestEnv.field<TabPage>(main, "tpShowHidePF");
+            Assert.Equal(0, cTestEnv.field<TableLayoutPanel>(main, "tlp").RowStyles[0].Height);
+            Assert.Equal(new[] { "tabPageLog" }, tabs.TabPages.Cast<TabPage>().Where(t => t.Visible).Select(t => t.Name));
+            tabs.SelectedTab = cTestEnv.field<TabPage>(main, "tabPageStatus");
+            Assert.Equal(new[] { "tabPageStatus" }, tabs.TabPages.Cast<TabPage>().Where(t => t.Visible).Select(t => t.Name));
+            main.Close();
         }
     }
 }

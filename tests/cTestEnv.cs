@@ -50,6 +50,15 @@ namespace DalmeLix.Tests
             return etl;
         }
 
+        /// <summary>Opens the main window as Program does and lets it load the server files.</summary>
+        public static f start()
+        {
+            f main = new f();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
         /// <summary>Puts a control on a shown form, as the main window holds it.</summary>
         public static T host<T>(T pC) where T : Control
         {
