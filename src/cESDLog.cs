@@ -125,6 +125,8 @@ namespace DalmeLix {
             if (g.docMode) {
                 foreach (string str in lines) {
                     List<string> l = g.stringToList(str);
+                    // Short lines are skipped here too; the main pass reports them.
+                    if (l.Count <= 36) continue;
                     txDT = DateTime.Parse(l[0]);
                     // dtFirst ends up as the later of g.dtFirst and the latest transaction time in
                     // the file.

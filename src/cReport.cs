@@ -21,8 +21,8 @@ namespace DalmeLix
         private bool exportCBXOnly = false;                                                                 // 8
         public string reportName = "";                                                                      // 9
         /// <summary>
-        /// One flag per grid column, appended by htmlHead2 and looked up by column index. A second
-        /// call appends another set, so lookups still read the entries from the first call.
+        /// One flag per grid column, set afresh by each htmlHead2 call and looked up by column
+        /// index.
         /// </summary>
         public List<bool> colShow = new List<bool>();                                                       //10
         public int colShowCount = 0;                                                                        //11
@@ -77,7 +77,8 @@ namespace DalmeLix
                     if (pCol.Visible == true && pCol.HeaderText != "" && !g.dgIsColImage(pCol))
                         pText += g.crlfToSpace(pCol.HeaderText) + pDelim;
                 }
-                pText += g.crlf;
+                // The last delimiter is trimmed, as for each row below.
+                pText = g.trimEndChar(pText, pDelim) + g.crlf;
             }
             foreach (DataGridViewRow pRow in dg.Rows)                                                       //45
             {
@@ -96,14 +97,14 @@ namespace DalmeLix
                             // carriage returns into commas.
                             if (pDelim == g.comma)
                             {
-                                // Any exception here, for example from a null Value, drops the
-                                // cell together with its delimiter.
-                                try { pLine += pRow.Cells[pCol.Index].Value.ToString().Replace(g.cr, " | ").Replace(',', ' ') + g.comma; }
+                                // A null Value is written as an empty field, so later fields
+                                // keep their columns.
+                                try { pLine += (pRow.Cells[pCol.Index].Value ?? "").ToString().Replace(g.cr, " | ").Replace(',', ' ') + g.comma; }
                                 catch { }
                             }
                             else
                             {
-                                try { pLine += pRow.Cells[pCol.Index].Value.ToString().Replace(g.cr, g.comma) + pDelim; }
+                                try { pLine += (pRow.Cells[pCol.Index].Value ?? "").ToString().Replace(g.cr, g.comma) + pDelim; }
                                 catch { }
                             }
                         }
@@ -214,16 +215,16 @@ namespace DalmeLix
             pHTML += " <tr>";
             string pT = "";
             bool pHasLineFeed = false;
-            // Each pass overwrites pHasLineFeed, so after the loop it holds the result for the
-            // last column only.
+            // pHasLineFeed is set when any column header holds a line break.
             foreach (DataGridViewColumn pCol in dg.Columns)
             {
                 pColCount++;
                 pLastCol = pColCount;
-                pHasLineFeed = pCol.HeaderText.Contains(g.cr);
+                pHasLineFeed |= pCol.HeaderText.Contains(g.cr);
             }
 
             bool pFirstRun = false;                                                                         //86
+            colShow.Clear();
             foreach (DataGridViewColumn pCol in dg.Columns)                                                 //87
             {                                                                                               //88
                 // Uses the same column filter as the text export.
@@ -290,9 +291,9 @@ namespace DalmeLix
                             catch { pVal = ""; }
                             if (pColWidth[pCell.ColumnIndex] < pVal.Length)
                                 pColWidth[pCell.ColumnIndex] = pVal.Length;
-                            // pColCount counts shown columns from 0 and is compared with the total
-                            // grid column count.
-                            if (pColCount != dg.Columns.Count - 1)
+                            // As in the header row, the grid's last column, when shown, takes the
+                            // full width.
+                            if (pCell.ColumnIndex != dg.Columns.Count - 1)
                                 pHTML += "<td class=lb>" + pVal + "</td>";
                             else
                                 pHTML += "<td class=lb width=100%>" + pVal + "</td>";

@@ -52,9 +52,9 @@ namespace DalmeLix {
 
     private void get() {
 
-      // Sort and filter are set on a view of the dialog's own, so the passed table's DefaultView,
-      // which the ESD Test Log tab binds, is left as it was.
-      dv = new DataView(dt);
+      // Sort and filter are set on a view of the dialog's own copy, so neither the passed table's
+      // DefaultView nor its rows, which colorRows turns into display text, change.
+      dv = new DataView(dt.Copy());
       dv.Sort = "dt asc";
       // The quote is doubled so an opid containing an apostrophe cannot break the filter
       // expression; a null id filters on the empty string.

@@ -177,7 +177,7 @@ namespace DalmeLix {
 
     private void eventRefreshIt(object sender, EventArgs e) {
       if (this.InvokeRequired) {
-        EventHandler d = new EventHandler(eventRefresh);
+        EventHandler d = new EventHandler(eventRefreshIt);
         this.Invoke(d, new object[] { sender, e });
         return;
       }
@@ -265,7 +265,8 @@ namespace DalmeLix {
 
         serverFileTimesGet();
         g.cursorArrow(this);
-      } catch {
+      } catch (Exception ex) {
+        g.logIt(cG.sysLogType.err, cG.threadType.ui, "f", "serverCheck", ex.Message);
       }
 
       // Reached only after new data or a failure in the try block; the early return above leaves
@@ -380,6 +381,9 @@ namespace DalmeLix {
 
     private void btnHelp_Click(object sender, EventArgs e) {
       WebBrowser w = new WebBrowser();
+      // The browser shows the manual in a window of its own, which disposes it when closed.
+      Form fHelp = new Form { Text = btnHelp.Text, Size = Size };
+      w.Dock = DockStyle.Fill; fHelp.Controls.Add(w); fHelp.Show(this);
       w.Navigate(g.appPath + @"TEAM6OperatorStatusApplication.pdf");
     }
     private void btnDocMode_Click(object sender, EventArgs e) {

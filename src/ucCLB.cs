@@ -49,7 +49,7 @@ namespace DalmeLix {
             if (strings[0] == "" || strings[0].ToLower() == g.all) selectAll();
             else {
                 foreach (var s in strings) g.clbSetItemChecked(clb, s, true);
-                cbxAll.Checked = strings.Length == clb.Items.Count;
+                cbxAll.Checked = g.clbCBXCount(clb) == clb.Items.Count;
             }
 
             settitle();            

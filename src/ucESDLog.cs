@@ -277,6 +277,8 @@ namespace DalmeLix
 				dv.Sort = "ln asc";
 				p.set("sort." + this.Name, "ln asc");
 			}
+			// The next refresh or date range keeps the sort now shown.
+			sortLast = dv.Sort;
 			summary();
 			// FirstDisplayedCell must be a visible cell, so this scrolls to the first row at the
 			// leftmost visible column. The gotData check above ensures row 0 exists.
@@ -335,11 +337,15 @@ namespace DalmeLix
 		private void btnPrefShowAllCols_Click(object sender, EventArgs e)
 		{
 			if (!gotData) { return; }
+			string newCols = "";
 			foreach (DataGridViewColumn c in dg.Columns)
 			{
-				if (c.HeaderText == "" || hiddenColumns.Contains(c.Name)) { continue; }
+				if (c.HeaderText == "" || g.stringToList(hiddenColumns).Contains(c.Name)) { continue; }
 				c.Visible = true;
+				newCols = newCols + c.Name + g.tilde;
 			}
+			// Saved as the visible columns too, which each refresh reapplies.
+			p.set(cPref.pv.colsVisible.ToString() + this.Name, newCols.TrimEnd('~'));
 			p.set("colHide" + this.Name, g.empty);
 			g.dgFillLastVisibleCol(dg);
 			colWidthRestore();

@@ -34,8 +34,8 @@ namespace DalmeLix {
             lCount.Text   ="";
             dtMonth       =DateTime.Now;
             showMonth();
-            // sortLast is read from preferences only here; formatDG applies this value on every
-            // refresh.
+            // sortLast is read from preferences here and follows each sort chosen; formatDG
+            // applies it on every refresh.
             sortLast      =p.get(cPref.pv.sort.ToString()+this.Name ,sortDefault);
             dtMonth       =DateTime.Now;  
             // excludeColumns lists "1" to "31" so the freeze and show/hide dialogs do not offer
@@ -255,9 +255,10 @@ namespace DalmeLix {
                 DateTime dt1=dt0.AddDays(d-1);
                 DataGridViewColumn col=dg.Columns[d.ToString()];
                 col.DefaultCellStyle.Alignment=DataGridViewContentAlignment.MiddleCenter;
-                // Days before now get a header and stay visible; today and later days are hidden
-                // with an empty header, which also keeps them out of Show All Columns.
-                if (g.dt0000(dt1)<DateTime.Now) {//past days
+                // Days of the month that have begun get a header and stay visible; later days, and
+                // days past the month's end, are hidden with an empty header, which also keeps them
+                // out of Show All Columns.
+                if (d<=g.daysInMonth(dtMonth) && g.dt0000(dt1)<DateTime.Now) {//past days
                     // Header is the first letter of the culture's short day name, a line break,
                     // then the day number.
                     col.HeaderText=dt1.ToString("ddd").Substring(0,1)+g.nl+d.ToString();
@@ -385,6 +386,8 @@ namespace DalmeLix {
                 ((DataSet1.attendanceDataTable)dt).DefaultView.Sort=sortDefault;
                 p.set(cPref.pv.sort.ToString()+this.Name,sortDefault);
             }
+            // The next refresh or month keeps the sort now shown.
+            sortLast=dt.DefaultView.Sort;
             summary();
             foreach (DataGridViewColumn col in dg.Columns) {
                 if (col.Visible==true) {
@@ -431,10 +434,12 @@ namespace DalmeLix {
         //btnPrefShowAllCols_Click ===========================================                       
         private void btnPrefShowAllCols_Click(object sender,EventArgs e) {
             if (!gotData) return;
+            string vis="";
             foreach (DataGridViewColumn col in dg.Columns) 
-                if (col.HeaderText!="" && !hiddenColumns.Contains(col.Name)) col.Visible=true; 
-            // This clears the colHide preference, a different key from colsVisible, which is left
-            // as it was.
+                if (col.HeaderText!="" && !hiddenColumns.Contains(col.Name)) {col.Visible=true; if (!g.isNumeric(col.Name)) vis+=col.Name+g.tilde;}
+            // This clears the colHide preference and saves the columns shown as colsVisible, which
+            // each refresh reapplies.
+            p.set(cPref.pv.colsVisible.ToString()+this.Name,vis.TrimEnd('~'));
             p.set(cPref.pv.colHide.ToString()+this.Name,g.empty);
             g.dgFillLastVisibleCol(dg);
             colWidthRestore();

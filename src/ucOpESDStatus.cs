@@ -177,6 +177,8 @@ namespace DalmeLix
             // A stored sort naming a missing column throws. It is replaced with "ln asc" and saved
             // so later loads don't fail the same way. An empty stored sort uses sortDefault.
             try { dts.DefaultView.Sort = (s == "") ? sortDefault : s; } catch { dts.DefaultView.Sort = "ln asc"; p.set(cPref.pv.sort + Name, "ln asc"); }
+            // The next refresh keeps the sort now shown.
+            sortLast = dts.DefaultView.Sort;
 
             foreach (DataGridViewColumn dc in dg.Columns)
             {
@@ -227,10 +229,13 @@ namespace DalmeLix
         private void btnPrefShowAllCols_Click(object sender, EventArgs e)
         {
             if (!gotData) { return; }
+            string vis = "";
             foreach (DataGridViewColumn d in dg.Columns)
             {
-                if (d.HeaderText != "" && !hiddenColumns.Contains(d.Name)) { d.Visible = true; }
+                if (d.HeaderText != "" && !g.stringToList(hiddenColumns.Replace(';', ',')).Contains(d.Name)) { d.Visible = true; vis = vis + d.Name + g.tilde; }
             }
+            // Saved as the visible columns too, which each sort and refresh reapply.
+            p.set(cPref.pv.colsVisible + Name, vis.TrimEnd('~'));
             p.set("colHide" + Name, g.empty);
             g.dgFillLastVisibleCol(dg); colWidthRestore();
         }

@@ -38,6 +38,8 @@ namespace DalmeLix.Tests
             cTestEnv.click(uc, "btnSort_Click");
             string[] desc = { "Cole, Cy", "Baker, Bo", "Adams, Al" };
             Assert.Equal(desc, names(cTestEnv.field<DataGridView>(uc, "dg")));
+            uc._refresh(ref etl);
+            Assert.Equal(desc, names(cTestEnv.field<DataGridView>(uc, "dg")));
             Assert.Equal(desc, names(cTestEnv.field<DataGridView>(tab(), "dg")));
         }
 
@@ -63,6 +65,12 @@ namespace DalmeLix.Tests
             uc._refresh(ref etl);
             Assert.False(dg.Columns["loc"].Visible);
             Assert.True(dg.Columns["lnf"].Visible);
+
+            // Show All Columns shows every column but the excluded ones, and a refresh keeps them.
+            cTestEnv.click(uc, "btnPrefShowAllCols_Click");
+            uc._refresh(ref etl);
+            Assert.True(dg.Columns["loc"].Visible && dg.Columns["al"].Visible);
+            Assert.False(dg.Columns["alert"].Visible);
         }
 
         [Fact]

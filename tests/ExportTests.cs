@@ -52,6 +52,8 @@ namespace DalmeLix.Tests
             Assert.Equal(3, csv.Split(new[] { g.crlf }, System.StringSplitOptions.RemoveEmptyEntries).Length);
             Assert.Contains("Smith", csv);
             Assert.StartsWith("Name,", csv);
+            string[] lines = csv.Split(new[] { g.crlf }, System.StringSplitOptions.None);
+            Assert.Equal(lines[1].Split(',').Length, lines[0].Split(',').Length);
             Assert.Equal(Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar), new cPref(ref g).get(cPref.pv.saveas));
             Assert.Empty(t.said);
         }

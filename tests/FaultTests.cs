@@ -42,6 +42,11 @@ namespace DalmeLix.Tests
             DataGridViewRow r = cTestEnv.field<DataGridView>(uc, "dg").Rows[0];
             Assert.Equal(new object[] { 2, 1, 1, "50", "2" }, new[] { "totaltests", "countpass", "countfail", "pctfail", "1" }.Select(c => r.Cells[c].Value));
             Assert.Equal("", r.Cells[m.AddDays(-3).Day.ToString()].Value);
+
+            cTestEnv.onDialog<dlgAttendMonthSelect>(d => cTestEnv.field<DateTimePicker>(d, "dtpMonth").Value = new DateTime(2025, 2, 1));
+            cTestEnv.click(uc, "btnMonth_Click");
+            DataGridView dg = cTestEnv.field<DataGridView>(uc, "dg");
+            Assert.Equal(new[] { true, false, false, false }, new[] { "28", "29", "30", "31" }.Select(c => dg.Columns[c].Visible));
         }
 
         [Fact]
@@ -148,6 +153,12 @@ namespace DalmeLix.Tests
             Assert.Equal("Test Time", dg.Columns["dt"].HeaderText);
             Assert.False(dg.Columns["ln"].Visible);
             Assert.Equal(g.timeStamp(d.AddDays(-4)) + "  to  " + g.timeStamp(g.dt2359(d.AddDays(-2))), cTestEnv.field<ToolStripItem>(uc, "lDateRange").Text);
+
+            // Show All Columns shows every column but the excluded ones, and a refresh keeps them.
+            cTestEnv.click(uc, "btnPrefShowAllCols_Click");
+            uc._refresh(ref etl);
+            Assert.True(dg.Columns["al"].Visible);
+            Assert.False(dg.Columns["vals"].Visible);
         }
 
         [Fact]
@@ -177,6 +188,18 @@ namespace DalmeLix.Tests
             cTestEnv.click(pf, "cbxShowSeconds_Click");
             main.Close();
             Assert.True(new cPref(ref g).getB(cPref.pv.showSeconds, false));
+        }
+
+        [Fact]
+        public void helpShowsTheManualInAWindow()
+        {
+            cTestEnv.writeServerFiles(cTestEnv.fresh(), new[] { cTestEnv.line("dt=" + today, "opid=1", "opid2=1", "ln=Ames", "pfoverall=Pass") });
+            var main = cTestEnv.start();
+            cTestEnv.click(main, "btnHelp_Click");
+            Form help = Application.OpenForms.Cast<Form>().Single(x => x.Controls.OfType<WebBrowser>().Any());
+            Assert.True(help.Visible);
+            help.Close();
+            main.Close();
         }
 
         [Fact]

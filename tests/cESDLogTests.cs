@@ -14,7 +14,7 @@ namespace DalmeLix.Tests
                 cTestEnv.line("dt=2026-11-02 08:00:00", "opid=1", "ln=Ames", "pfoverall=Pass", "dept=Assembly"),
                 cTestEnv.line("dt=2026-12-01 08:00:00", "opid=2", "ln=Baker", "pfoverall=N", "dept=Test"),
                 cTestEnv.line("dt=2026-12-02 08:00:00", "opid=U", "ln=Unknown", "pfoverall=Pass", "dept=Test"),
-                "2026-12-03 08:00:00,short,line" });
+                "short,line,here" });
             cPref p = new cPref(ref g);
             for (int i = 0; i < pPrefs.Length; i += 2) p.set(pPrefs[i], pPrefs[i + 1]);
             return cTestEnv.load(g, out p);
@@ -28,8 +28,13 @@ namespace DalmeLix.Tests
             cESDLog etl = load();
             Assert.Equal(new[] { "Ames:Pass", "Baker:Never Tested" }, names(etl));
             Assert.Equal("Ames", etl.dt[0].lnf);
-            Assert.Equal(new[] { "Data File Error Line:4:Data=2026-12-03 08:00:00,short,line" }, etl.errLines);
+            Assert.Equal(new[] { "Data File Error Line:4:Data=short,line,here" }, etl.errLines);
             Assert.Equal(new[] { "Assembly", "Test" }, etl.depts);
+
+            // Doc mode reads the same file, skipping the malformed line.
+            g.docMode = true;
+            g.dtDocMode = new DateTime(2020, 3, 17, 8, 0, 0);
+            Assert.Equal(new[] { "Ames:Pass", "Baker:Never Tested" }, names(load()));
         }
 
         [Fact]
@@ -45,7 +50,7 @@ namespace DalmeLix.Tests
             cESDLog etl = load();
             Assert.Equal(1, etl.getTable(new DateTime(2026, 12, 1), new DateTime(2026, 12, 1, 23, 59, 59)));
             Assert.Equal("Baker", etl.dt[0].ln);
-            Assert.Contains("short,line", System.IO.File.ReadAllText(g.appPath + "errLines.txt"));
+            Assert.Contains("short,line,here", System.IO.File.ReadAllText(g.appPath + "errLines.txt"));
         }
     }
 }
